@@ -121,7 +121,7 @@ namespace Obsalin
             LblOptions.Text = CT.Current.Options;
             IsSaveOnlyHasPhone.Text = CT.Current.IsSaveOnlyHasPhone;
             LblInterval.Text = CT.Current.Interval;
-            LblIntervalList.Text = CT.Current.GetDetail;
+            LblIntervalList.Text = CT.Current.GetList;
             LblIntervalNextPage.Text = CT.Current.NextPage;
             LblIntervalDetail.Text = CT.Current.GetDetail;
             LblSecond1.Text = CT.Current.Seconds;

@@ -45,6 +45,7 @@ public class SettingDialogTests
             Assert.Equal(new AppSettings().PhoneFormat, Find<ComboBox>(form, "PhoneFormat").SelectedItem);
             Assert.Equal(CT.Current.Options, form.Text);
             Assert.Equal(CT.Current.Filters, Find<Control>(form, "TabFilters").Text);
+            Assert.NotEqual(Find<Control>(form, "LblIntervalDetail").Text, Find<Control>(form, "LblIntervalList").Text);
             Assert.Contains(form, App.TranslateForms);
         }
     }
