@@ -1,4 +1,3 @@
-#if true
 namespace Obsalin
 {
     using System;
@@ -171,4 +170,3 @@ namespace Obsalin
         }
     }
 }
-#endif
