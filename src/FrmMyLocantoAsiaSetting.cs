@@ -132,7 +132,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            var formatter = "ᡘᡅᡁᡋ\u180B\u180B";
+            var initialInfo = "ᡘᡅᡁᡋ\u180B\u180B";
             string InitialInfoFormat;
             try
             {
@@ -143,13 +143,13 @@ namespace Obsalin
                     InitialInfoFormat = PhoneFormat.Text.GetBetween("⃔", "勍");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var formatters = FilterPhoneInitial.Text.Split("，");
-                        var FilterPhoneInitials = new List<string>();
-                        foreach (var phoneInitial in formatters)
+                        var phoneInitials = FilterPhoneInitial.Text.Split("，");
+                        var initialInfos = new List<string>();
+                        foreach (var phoneInitial in phoneInitials)
                         {
-                            FilterPhoneInitials.Add(InitialInfoFormat + phoneInitial + "⃔");
+                            initialInfos.Add(InitialInfoFormat + phoneInitial + "⃔");
                         }
-                        formatter = string.Join("，", FilterPhoneInitials);
+                        initialInfo = string.Join("，", initialInfos);
                     }
                 }
             }
@@ -157,7 +157,7 @@ namespace Obsalin
             {
                 App.Debug("FilterPhoneInitial_TextChanged Error: " + ex.Message, "");
             }
-            FilterPhoneInitialInfo.Text = formatter + "🈠" + CT.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = initialInfo + "🈠" + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
